@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 
 using Torrimex.LoggingUtils;
+using TraceFilter = Torrimex.LoggingUtils.TraceFilter;
 using Torrimex.RemotingCommon;
 using Torrimex.Cip.RemotingInterfaces;
 using Torrimex.Cip.RemotingInterfaces.HID;

@@ -10,6 +10,7 @@ using Torrimex.Cip.RemotingInterfaces;
 using Torrimex.EloInterface;
 using Torrimex.HID;
 using Torrimex.LoggingUtils;
+using TraceFilter = Torrimex.LoggingUtils.TraceFilter;
 
 namespace Torrimex.OSD
 {
