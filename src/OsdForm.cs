@@ -79,8 +79,8 @@ namespace Torrimex.OSD
                     tblAdjustOsd.RowStyles.Add(new RowStyle(SizeType.Absolute, 40));     // key beep
                     tblAdjustOsd.RowStyles.Add(new RowStyle(SizeType.Absolute, 40));     // exit
                     tblAdjustOsd.RowStyles.Add(new RowStyle(SizeType.Absolute, 20));     // empty space
-                    tblAdjustOsd.RowStyles.Add(new RowStyle(SizeType.AutoSize));         // instructions
                     tblAdjustOsd.RowStyles.Add(new RowStyle(SizeType.Absolute, 20));     // empty space
+                    tblAdjustOsd.RowStyles.Add(new RowStyle(SizeType.AutoSize));         // instructions
                 }
                 else
                 {
@@ -618,7 +618,10 @@ namespace Torrimex.OSD
 
                 case OsdStates.AdjustmentOsd:
                     if (IsLongKeyPress(millisecondsKeyPressed))
+                    {
+                        ShutdownInMilliseconds = millisecondsUntilShutdown;
                         OsdState = OsdStates.ShutdownOsd;
+                    }
                     break;
             }
         }
