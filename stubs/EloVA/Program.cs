@@ -14,6 +14,8 @@ namespace Torrimex.EloVA
             Form form = new Form();
             form.Text = "EloVA";
             form.WindowState = FormWindowState.Maximized;
+            // Above the topmost OSD, as the OSD asks with SetWindowPos on Windows.
+            form.TopMost = true;
             form.KeyPreview = true;
             form.KeyDown += (sender, e) => form.Close();
 
