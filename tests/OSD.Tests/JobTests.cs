@@ -226,21 +226,30 @@ namespace Torrimex.OSD.Tests
 
                 // Return blocks this thread until the utility exits, so another thread closes it.
                 bool hiddenWhileRunning = false;
+                Exception closerException = null;
                 Thread closer = new Thread(() =>
                 {
-                    Process utility = WaitForProcess("EloVA.exe");
-                    Stopwatch stopwatch = Stopwatch.StartNew();
-                    while (osd.Form.Visible && stopwatch.ElapsedMilliseconds < 5000)
+                    try
                     {
-                        Thread.Sleep(10);
+                        Process utility = WaitForProcess("EloVA.exe");
+                        Stopwatch stopwatch = Stopwatch.StartNew();
+                        while (osd.Form.Visible && stopwatch.ElapsedMilliseconds < 5000)
+                        {
+                            Thread.Sleep(10);
+                        }
+                        hiddenWhileRunning = !osd.Form.Visible;
+                        utility.Kill();
                     }
-                    hiddenWhileRunning = !osd.Form.Visible;
-                    utility.Kill();
+                    catch (Exception exception)
+                    {
+                        closerException = exception;
+                    }
                 });
                 closer.Start();
                 osd.Key(Keys.Return);
                 closer.Join();
 
+                Assert.Null(closerException);
                 Assert.True(hiddenWhileRunning);
                 Assert.True(osd.Form.Visible);
             }
