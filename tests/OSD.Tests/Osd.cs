@@ -86,7 +86,7 @@ namespace Torrimex.OSD.Tests
         public void Press(int millisecondsUntilShutdown, int millisecondsKeyPressed)
         {
             Cip.PowerKeyPressed(millisecondsUntilShutdown, millisecondsKeyPressed);
-            Pump(400);
+            Pump(300);
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace Torrimex.OSD.Tests
         public void Release(int millisecondsKeyPressed)
         {
             Cip.PowerKeyReleased(millisecondsKeyPressed);
-            Pump(400);
+            Pump(300);
         }
 
         /// <summary>

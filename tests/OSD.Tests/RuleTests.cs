@@ -94,10 +94,9 @@ namespace Torrimex.OSD.Tests
         {
             using (Osd osd = new Osd(false))
             {
+                // 300 ms apart: the third is 600 ms after the forwarded one, 300 ms after a dropped one.
                 osd.Release(200);
-                Osd.Pump(100);
                 osd.Release(200);
-                Osd.Pump(100);
                 osd.Release(200);
 
                 Assert.Equal(OsdStates.AdjustmentOsd, osd.Form.OsdState);
