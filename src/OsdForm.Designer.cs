@@ -429,7 +429,7 @@ namespace Torrimex.OSD
             this.lblBrightnessStatus.Selected = true;
             this.lblBrightnessStatus.Size = new System.Drawing.Size(71, 40);
             this.lblBrightnessStatus.TabIndex = 1;
-            this.lblBrightnessStatus.Text = "100%";
+            this.lblBrightnessStatus.Text = "0%";
             this.lblBrightnessStatus.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblTouchScreen
@@ -497,7 +497,7 @@ namespace Torrimex.OSD
             this.lblKeypadBacklightStatus.Selected = false;
             this.lblKeypadBacklightStatus.Size = new System.Drawing.Size(71, 40);
             this.lblKeypadBacklightStatus.TabIndex = 5;
-            this.lblKeypadBacklightStatus.Text = "100%";
+            this.lblKeypadBacklightStatus.Text = "0%";
             this.lblKeypadBacklightStatus.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblKeyBeep
@@ -531,7 +531,7 @@ namespace Torrimex.OSD
             this.lblKeyBeepStatus.Selected = false;
             this.lblKeyBeepStatus.Size = new System.Drawing.Size(71, 40);
             this.lblKeyBeepStatus.TabIndex = 7;
-            this.lblKeyBeepStatus.Text = "a";
+            this.lblKeyBeepStatus.Text = "";
             this.lblKeyBeepStatus.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // pnlBrightnessProgressBar

@@ -104,6 +104,23 @@ namespace Torrimex.OSD.Tests
         }
 
         [Fact]
+        public void MenuShowsTheCipsKeyBeepOffAndLevelsAt0()
+        {
+            using (Osd osd = new Osd(false, false))
+            {
+                osd.Cip.SetScreenBacklightLevel(0);
+                osd.Cip.SetKeypadBacklightLevel(0);
+                osd.Controller.CipController = osd.Cip;
+                osd.Controller.Start();
+
+                osd.Release(200);
+                Assert.Equal("", osd["lblKeyBeepStatus"].Text);
+                Assert.Equal("0%", osd["lblBrightnessStatus"].Text);
+                Assert.Equal("0%", osd["lblKeypadBacklightStatus"].Text);
+            }
+        }
+
+        [Fact]
         public void StartAndStopAreIdempotentAndStartNeedsACip()
         {
             using (Osd osd = new Osd(false, false))
