@@ -1062,7 +1062,9 @@ namespace Torrimex.OSD
 
         bool IMessageFilter.PreFilterMessage(ref Message m)
         {
-            if (m.Msg == (int)WindowOperations.WindowMessage.WM_KEYDOWN)
+            // Keys act on the menu only, as the rotary does. Outside it they would start the close
+            // timer and run the rows' actions.
+            if (m.Msg == (int)WindowOperations.WindowMessage.WM_KEYDOWN && _OsdState == OsdStates.AdjustmentOsd)
             {
                 // The close timer is paused while a key is handled, so a slow action like
                 // calibration is not cut short. It restarts afterwards.

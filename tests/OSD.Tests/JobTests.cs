@@ -310,6 +310,11 @@ namespace Torrimex.OSD.Tests
                 Assert.True(osd.Form.Visible);
                 Assert.Equal("Hold Power Key to Shutdown in 6 Seconds.", osd["lblShutdown"].Text);
 
+                // The menu's keys do nothing here: Exit is the row above the first.
+                osd.Key(Keys.Up);
+                osd.Key(Keys.Return);
+                Assert.Equal(OsdStates.ShutdownOsd, osd.Form.OsdState);
+
                 osd.Press(3500, 4000);
                 Assert.Equal("Hold Power Key to Shutdown in 4 Seconds.", osd["lblShutdown"].Text);
 
