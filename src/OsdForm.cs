@@ -354,6 +354,11 @@ namespace Torrimex.OSD
             _HideShutdownCancelledOsdTimer.Stop();
             _HideShutdownOsdTimeoutTimer.Stop();
 
+            // The countdown goes back to its starting value. Its setter writes the text only on a
+            // change, so a next countdown whose first report equals this one's last would keep
+            // "Shutdown Cancelled".
+            _ShutdownInMilliseconds = 0;
+
             if (Visible)
             {
                 Hide();

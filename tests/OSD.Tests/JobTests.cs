@@ -338,6 +338,10 @@ namespace Torrimex.OSD.Tests
                 Assert.Equal("Shutdown Cancelled", osd["lblShutdown"].Text);
                 Assert.InRange(osd.PumpUntil(OsdStates.NoOsd, 5000), 1000, 5000);
                 Assert.False(osd.Form.Visible);
+
+                // The next countdown shows its first report, though it equals the last one.
+                osd.Press(5000, 2500);
+                Assert.Equal("Hold Power Key to Shutdown in 6 Seconds.", osd["lblShutdown"].Text);
             }
         }
 
