@@ -135,11 +135,12 @@ namespace Torrimex.OSD
 					// Start the underlying main_controller
 					try
 					{
+						// double press threshold, read first so that a bad setting leaves no listener
+						// registered while not running
+						_PowerKeyDoublePressThreshold = Int32.Parse(ConfigurationManager.AppSettings["OsdController.PowerKeyDoublePressThreshold"]);
+
 						// Add ourselves as a control listener on the CIP
 						_CipController.AddControlListener(this);
-
-						// double press threshold
-						_PowerKeyDoublePressThreshold = Int32.Parse(ConfigurationManager.AppSettings["OsdController.PowerKeyDoublePressThreshold"]);
 					}
 					catch(Exception)
 					{
