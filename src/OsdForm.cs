@@ -181,8 +181,8 @@ namespace Torrimex.OSD
             // the body finishes.
             Invoke(new EventHandler((_, __) =>
                 {
-                    // Hooked only once a controller exists. Assigning another non-null controller
-                    // adds this handler a second time.
+                    // Hooked only once a controller exists, and once however often it is replaced.
+                    VisibleChanged -= OsdForm_VisibleChanged;
                     VisibleChanged += OsdForm_VisibleChanged;
 
                     // Update touch screen enabled status and screen information
@@ -260,6 +260,13 @@ namespace Torrimex.OSD
                 _HideAdjustOsdTimer.Stop();
                 _HideAdjustOsdTimer.Dispose();
                 _HideAdjustOsdTimer = null;
+            }
+
+            if (_HideShutdownCancelledOsdTimer != null)
+            {
+                _HideShutdownCancelledOsdTimer.Stop();
+                _HideShutdownCancelledOsdTimer.Dispose();
+                _HideShutdownCancelledOsdTimer = null;
             }
 
             base.Dispose(disposing);
@@ -466,6 +473,9 @@ namespace Torrimex.OSD
                 {
                     SetCalibrateTouchScreenButtonVisibility();
                 }));
+
+            // The process was kept only to raise this event, so its handle is released now.
+            ((Process)sender).Dispose();
         }
 
         public int SelectedIndex
@@ -1006,7 +1016,12 @@ namespace Torrimex.OSD
         {
             get
             {
-                return GetTouchScreenCalibrationProcesses().Length != 0;
+                // The processes are only counted, so their handles are released at once.
+                var touchScreenCalibrationProcesses = GetTouchScreenCalibrationProcesses();
+                foreach (var touchScreenCalibrationProcess in touchScreenCalibrationProcesses)
+                    touchScreenCalibrationProcess.Dispose();
+
+                return touchScreenCalibrationProcesses.Length != 0;
             }
         }
 
@@ -1039,6 +1054,7 @@ namespace Torrimex.OSD
                 // Blocks the UI thread until calibration ends. This form handles no messages or
                 // timers until then.
                 process.WaitForExit();
+                process.Dispose();
 
                 _GrabFocus = true;
                 
