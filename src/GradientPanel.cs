@@ -40,6 +40,7 @@ namespace Torrimex.OSD
             // Inner area is the client area minus padding, e.g. 100x40 with padding 5 gives 5,5
             // size 90x30.
             _PaddingRectangle = new Rectangle(Padding.Left, Padding.Top, ClientRectangle.Width - Padding.Left - Padding.Right, ClientRectangle.Height - Padding.Top - Padding.Bottom);
+            if (_Brush != null) _Brush.Dispose();
             _Brush = new SolidBrush(Color.FromArgb(45, 46, 48));
 
         }
@@ -76,6 +77,17 @@ namespace Torrimex.OSD
         {
             CreateDrawingObjects();
             base.OnPaddingChanged(e);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _Brush != null)
+            {
+                _Brush.Dispose();
+                _Brush = null;
+            }
+
+            base.Dispose(disposing);
         }
 
         protected override void OnPaintBackground(PaintEventArgs e)

@@ -41,6 +41,9 @@ namespace Torrimex.OSD
 				{
 					components.Dispose();
 				}
+
+				_ProgressBrush.Dispose();
+				_BorderPen.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -91,6 +94,7 @@ namespace Torrimex.OSD
         {
             base.OnForeColorChanged(e);
 
+            _ProgressBrush.Dispose();
             _ProgressBrush = new System.Drawing.SolidBrush(this.ForeColor);
         }
 
@@ -104,6 +108,7 @@ namespace Torrimex.OSD
                 _BorderWidth = value;
 
                 // Recreate the border
+                _BorderPen.Dispose();
                 _BorderPen = new System.Drawing.Pen(_BorderColor, _BorderWidth);
                 
                 this.Invalidate();
@@ -126,6 +131,7 @@ namespace Torrimex.OSD
                 _BorderColor = value;
                 
                 // Update the pen object
+                _BorderPen.Dispose();
                 _BorderPen = new System.Drawing.Pen(_BorderColor, _BorderWidth);
                 
                 // Invalidate ourself
