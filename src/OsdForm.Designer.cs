@@ -16,8 +16,8 @@ namespace Torrimex.OSD
             this.pbxCross = new System.Windows.Forms.PictureBox();
             this.pbxRotary = new System.Windows.Forms.PictureBox();
             this.lblPowerKeyAction = new System.Windows.Forms.Label();
-            this.lblCrossAction = new System.Windows.Forms.Label();
             this.lblTickAction = new System.Windows.Forms.Label();
+            this.lblCrossAction = new System.Windows.Forms.Label();
             this.lblRotateAction = new System.Windows.Forms.Label();
             this.lblUpDownAction = new System.Windows.Forms.Label();
             this.pbxUpDown = new System.Windows.Forms.PictureBox();
@@ -71,8 +71,8 @@ namespace Torrimex.OSD
             this.tblInstructions.Controls.Add(this.pbxCross, 0, 3);
             this.tblInstructions.Controls.Add(this.pbxRotary, 0, 2);
             this.tblInstructions.Controls.Add(this.lblPowerKeyAction, 1, 5);
-            this.tblInstructions.Controls.Add(this.lblCrossAction, 1, 4);
-            this.tblInstructions.Controls.Add(this.lblTickAction, 1, 3);
+            this.tblInstructions.Controls.Add(this.lblTickAction, 1, 4);
+            this.tblInstructions.Controls.Add(this.lblCrossAction, 1, 3);
             this.tblInstructions.Controls.Add(this.lblRotateAction, 1, 2);
             this.tblInstructions.Controls.Add(this.lblUpDownAction, 1, 1);
             this.tblInstructions.Controls.Add(this.pbxUpDown, 0, 1);
@@ -171,21 +171,6 @@ namespace Torrimex.OSD
             this.lblPowerKeyAction.Text = "Hold to Shutdown";
             this.lblPowerKeyAction.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // lblCrossAction
-            // 
-            this.lblCrossAction.AutoSize = true;
-            this.lblCrossAction.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(46)))), ((int)(((byte)(48)))));
-            this.lblCrossAction.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblCrossAction.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCrossAction.ForeColor = System.Drawing.Color.White;
-            this.lblCrossAction.Location = new System.Drawing.Point(169, 201);
-            this.lblCrossAction.Margin = new System.Windows.Forms.Padding(0, 1, 1, 1);
-            this.lblCrossAction.Name = "lblCrossAction";
-            this.lblCrossAction.Size = new System.Drawing.Size(168, 48);
-            this.lblCrossAction.TabIndex = 7;
-            this.lblCrossAction.Text = "Enable";
-            this.lblCrossAction.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
             // lblTickAction
             // 
             this.lblTickAction.AutoSize = true;
@@ -193,13 +178,28 @@ namespace Torrimex.OSD
             this.lblTickAction.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lblTickAction.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblTickAction.ForeColor = System.Drawing.Color.White;
-            this.lblTickAction.Location = new System.Drawing.Point(169, 151);
+            this.lblTickAction.Location = new System.Drawing.Point(169, 201);
             this.lblTickAction.Margin = new System.Windows.Forms.Padding(0, 1, 1, 1);
             this.lblTickAction.Name = "lblTickAction";
             this.lblTickAction.Size = new System.Drawing.Size(168, 48);
-            this.lblTickAction.TabIndex = 5;
-            this.lblTickAction.Text = "Disable";
+            this.lblTickAction.TabIndex = 7;
+            this.lblTickAction.Text = "Enable";
             this.lblTickAction.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // lblCrossAction
+            // 
+            this.lblCrossAction.AutoSize = true;
+            this.lblCrossAction.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(46)))), ((int)(((byte)(48)))));
+            this.lblCrossAction.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblCrossAction.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCrossAction.ForeColor = System.Drawing.Color.White;
+            this.lblCrossAction.Location = new System.Drawing.Point(169, 151);
+            this.lblCrossAction.Margin = new System.Windows.Forms.Padding(0, 1, 1, 1);
+            this.lblCrossAction.Name = "lblCrossAction";
+            this.lblCrossAction.Size = new System.Drawing.Size(168, 48);
+            this.lblCrossAction.TabIndex = 5;
+            this.lblCrossAction.Text = "Disable";
+            this.lblCrossAction.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lblRotateAction
             // 
@@ -670,8 +670,8 @@ namespace Torrimex.OSD
 
         private GradientLabel lblShutdown;
         private System.Windows.Forms.TableLayoutPanel tblInstructions;
-        private System.Windows.Forms.Label lblCrossAction;
         private System.Windows.Forms.Label lblTickAction;
+        private System.Windows.Forms.Label lblCrossAction;
         private System.Windows.Forms.Label lblRotateAction;
         private System.Windows.Forms.Label lblUpDownAction;
         private System.Windows.Forms.TableLayoutPanel tblAdjustOsd;
