@@ -10,7 +10,7 @@ namespace Torrimex.OSD
         {
             this.components = new System.ComponentModel.Container();
             this.tblInstructions = new System.Windows.Forms.TableLayoutPanel();
-            this.label2 = new System.Windows.Forms.Label();
+            this.lblMenuInstructions = new System.Windows.Forms.Label();
             this.pbxPower = new System.Windows.Forms.PictureBox();
             this.pbxTick = new System.Windows.Forms.PictureBox();
             this.pbxCross = new System.Windows.Forms.PictureBox();
@@ -65,7 +65,7 @@ namespace Torrimex.OSD
             this.tblInstructions.ColumnCount = 2;
             this.tblInstructions.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tblInstructions.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tblInstructions.Controls.Add(this.label2, 0, 0);
+            this.tblInstructions.Controls.Add(this.lblMenuInstructions, 0, 0);
             this.tblInstructions.Controls.Add(this.pbxPower, 0, 5);
             this.tblInstructions.Controls.Add(this.pbxTick, 0, 4);
             this.tblInstructions.Controls.Add(this.pbxCross, 0, 3);
@@ -88,21 +88,21 @@ namespace Torrimex.OSD
             this.tblInstructions.Size = new System.Drawing.Size(338, 247);
             this.tblInstructions.TabIndex = 8;
             // 
-            // label2
+            // lblMenuInstructions
             // 
-            this.label2.AutoSize = true;
-            this.label2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(46)))), ((int)(((byte)(48)))));
-            this.tblInstructions.SetColumnSpan(this.label2, 2);
-            this.label2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.label2.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label2.ForeColor = System.Drawing.Color.White;
-            this.label2.Location = new System.Drawing.Point(1, 1);
-            this.label2.Margin = new System.Windows.Forms.Padding(1);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(336, 48);
-            this.label2.TabIndex = 16;
-            this.label2.Text = "Menu Instructions:";
-            this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblMenuInstructions.AutoSize = true;
+            this.lblMenuInstructions.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(46)))), ((int)(((byte)(48)))));
+            this.tblInstructions.SetColumnSpan(this.lblMenuInstructions, 2);
+            this.lblMenuInstructions.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblMenuInstructions.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblMenuInstructions.ForeColor = System.Drawing.Color.White;
+            this.lblMenuInstructions.Location = new System.Drawing.Point(1, 1);
+            this.lblMenuInstructions.Margin = new System.Windows.Forms.Padding(1);
+            this.lblMenuInstructions.Name = "lblMenuInstructions";
+            this.lblMenuInstructions.Size = new System.Drawing.Size(336, 48);
+            this.lblMenuInstructions.TabIndex = 16;
+            this.lblMenuInstructions.Text = "Menu Instructions:";
+            this.lblMenuInstructions.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // pbxPower
             // 
@@ -705,6 +705,6 @@ namespace Torrimex.OSD
         private GradientLabel lblTouchBeepStatus;
         private GradientLabel lblTouchBeep;
         private GradientLabel lblResetTouchScreenCalibration;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label lblMenuInstructions;
     }
 }
