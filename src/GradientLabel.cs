@@ -29,12 +29,6 @@ namespace Torrimex.OSD
 
         private void CreateDrawingObjects()
         {
-            // Make sure don't get problems with a 0 width/height rectangle
-            int width = (ClientRectangle.Width - Padding.Left - Padding.Right);
-            int height = (ClientRectangle.Height - Padding.Top - Padding.Bottom);
-            if (width == 0) width = 1;
-            if (height == 0) height = 1;
-
             // Inner area is the client area minus padding, e.g. 100x40 with padding 5 gives 5,5
             // size 90x30.
             _PaddingRectangle = new Rectangle(Padding.Left, Padding.Top, ClientRectangle.Width - Padding.Left - Padding.Right, ClientRectangle.Height - Padding.Top - Padding.Bottom);

@@ -763,8 +763,7 @@ namespace Torrimex.OSD
 
                         // The number of seconds rounds up. For example, 3500 ms shows 4 and 900 ms
                         // shows 1, so the display never reads 0 while it is still counting.
-                        string label = string.Format("Hold Power Key to Shutdown in {0} Seconds.", _ShutdownInMilliseconds / 1000 + 1);
-                        lblShutdown.Text = label;
+                        lblShutdown.Text = string.Format("Hold Power Key to Shutdown in {0} Seconds.", _ShutdownInMilliseconds / 1000 + 1);
                     }
                 }
             }
@@ -1046,7 +1045,7 @@ namespace Torrimex.OSD
                 // then made topmost, above this topmost form.
                 process.WaitForInputIdle();
                 IntPtr mainWindowHandle = process.MainWindowHandle;
-                bool success = WindowOperations.SetWindowPos(mainWindowHandle, WindowOperations.HWND_TOPMOST, 0, 0, 0, 0, 
+                WindowOperations.SetWindowPos(mainWindowHandle, WindowOperations.HWND_TOPMOST, 0, 0, 0, 0, 
                     WindowOperations.SWP_NOMOVE | WindowOperations.SWP_NOSIZE);
                 
                 Hide();
@@ -1305,7 +1304,7 @@ namespace Torrimex.OSD
             {
                 // The return value is ignored. Activate is called as well, in case the call is
                 // refused.
-                bool focusSuccess = SetForegroundWindow(this.Handle);
+                SetForegroundWindow(this.Handle);
                 Activate();
             }
         }
@@ -1314,7 +1313,7 @@ namespace Torrimex.OSD
         {
             if( _GrabFocus )
             {
-                bool focusSuccess = SetForegroundWindow(this.Handle);
+                SetForegroundWindow(this.Handle);
                 Activate();
             }
         }

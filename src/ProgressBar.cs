@@ -153,7 +153,7 @@ namespace Torrimex.OSD
             int progressHeight = this.Height - _BorderWidth - this.BorderWidth;
 
             // Scale the progress width limited by the application width minus borders
-            int progress = (int)((((float)_value) / 100) * ((float)progressWidth));
+            int progress = (int)(((float)_value / 100) * progressWidth);
 
             // Paint the filled region
             e.Graphics.FillRectangle(_ProgressBrush, _BorderWidth, _BorderWidth, progress, progressHeight);
