@@ -13,7 +13,7 @@ using Xunit;
 namespace Torrimex.OSD.Tests
 {
     /// <summary>
-    /// One test for each job in shared/JOBS.md, through the OSD as the program joins it.
+    /// One test for each job that the OSD offers, through the OSD as the program joins it.
     /// </summary>
     public class JobTests
     {
@@ -23,7 +23,7 @@ namespace Torrimex.OSD.Tests
         private const int KeyBeepRow = 6;
 
         [Fact]
-        public void Job01_StartsHiddenAndPublishesTheControllerForTheCip()
+        public void StartsHiddenAndPublishesTheControllerForTheCip()
         {
             using (Osd osd = new Osd(true, false))
             {
@@ -57,7 +57,7 @@ namespace Torrimex.OSD.Tests
         }
 
         [Fact]
-        public void Job02_CipConnectsStartsAndStops()
+        public void CipConnectsStartsAndStops()
         {
             using (Osd osd = new Osd(false, false))
             {
@@ -87,7 +87,7 @@ namespace Torrimex.OSD.Tests
         }
 
         [Fact]
-        public void Job03_ShortPressOpensTheMenuWithTheCipValues()
+        public void ShortPressOpensTheMenuWithTheCipValues()
         {
             using (Osd osd = new Osd(false))
             {
@@ -105,7 +105,7 @@ namespace Torrimex.OSD.Tests
         }
 
         [Fact]
-        public void Job04_UpAndDownMoveTheOrangeSelectionAndTheBacklightBar()
+        public void UpAndDownMoveTheOrangeSelectionAndTheBacklightBar()
         {
             using (Osd osd = new Osd(false))
             {
@@ -130,7 +130,7 @@ namespace Torrimex.OSD.Tests
         }
 
         [Fact]
-        public void Job05_RotaryAdjustsTheBacklights()
+        public void RotaryAdjustsTheBacklights()
         {
             using (Osd osd = new Osd(false))
             {
@@ -150,7 +150,7 @@ namespace Torrimex.OSD.Tests
         }
 
         [Fact]
-        public void Job06_KeyPressBeepSendsTheMask()
+        public void KeyPressBeepSendsTheMask()
         {
             using (Osd osd = new Osd(false))
             {
@@ -175,7 +175,7 @@ namespace Torrimex.OSD.Tests
         }
 
         [Fact]
-        public void Job07_TouchScreenOnOffSetsReportingAndTheTouchRows()
+        public void TouchScreenOnOffSetsReportingAndTheTouchRows()
         {
             using (Osd osd = new Osd(false))
             {
@@ -199,7 +199,7 @@ namespace Torrimex.OSD.Tests
         }
 
         [Fact]
-        public void Job08_TouchBeepSetsTheBeepFlag()
+        public void TouchBeepSetsTheBeepFlag()
         {
             using (Osd osd = new Osd(false))
             {
@@ -217,7 +217,7 @@ namespace Torrimex.OSD.Tests
         }
 
         [Fact]
-        public void Job09_CalibrateHidesTheOsdWhileTheUtilityRuns()
+        public void CalibrateHidesTheOsdWhileTheUtilityRuns()
         {
             using (Osd osd = new Osd(true))
             {
@@ -256,7 +256,7 @@ namespace Torrimex.OSD.Tests
         }
 
         [Fact]
-        public void Job10_ResetCalibrationWritesTheDefaultsForTheScreenWidth()
+        public void ResetCalibrationWritesTheDefaultsForTheScreenWidth()
         {
             Assert.Equal(1024, Screen.PrimaryScreen.Bounds.Width);
             using (Osd osd = new Osd(true))
@@ -271,7 +271,7 @@ namespace Torrimex.OSD.Tests
         }
 
         [Fact]
-        public void Job11_ExitShortPressAndTimeoutCloseTheMenu()
+        public void ExitShortPressAndTimeoutCloseTheMenu()
         {
             using (Osd osd = new Osd(false))
             {
@@ -301,7 +301,7 @@ namespace Torrimex.OSD.Tests
         }
 
         [Fact]
-        public void Job12_LongPressShowsTheShutdownCountdown()
+        public void LongPressShowsTheShutdownCountdown()
         {
             using (Osd osd = new Osd(false))
             {
@@ -326,7 +326,7 @@ namespace Torrimex.OSD.Tests
         }
 
         [Fact]
-        public void Job13_ReleaseDuringTheCountdownCancelsShutdown()
+        public void ReleaseDuringTheCountdownCancelsShutdown()
         {
             using (Osd osd = new Osd(false))
             {
@@ -346,7 +346,7 @@ namespace Torrimex.OSD.Tests
         }
 
         [Fact]
-        public void Job14_ReleaseRightAfterAnotherIsDropped()
+        public void ReleaseRightAfterAnotherIsDropped()
         {
             using (Osd osd = new Osd(false))
             {
@@ -363,7 +363,7 @@ namespace Torrimex.OSD.Tests
         }
 
         [Fact]
-        public void Job15_BlackBoxPcMenuHasNoBrightnessOrTouchScreenRows()
+        public void BlackBoxPcMenuHasNoBrightnessOrTouchScreenRows()
         {
             using (Osd osd = new Osd(true))
             {
@@ -392,7 +392,7 @@ namespace Torrimex.OSD.Tests
         }
 
         [Fact]
-        public void Job16_PassesWindowMessagesAndTakesTheFocusBack()
+        public void PassesWindowMessagesAndTakesTheFocusBack()
         {
             using (Osd osd = new Osd(true))
             using (Form other = new Form())
